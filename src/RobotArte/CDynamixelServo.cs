@@ -1,0 +1,52 @@
+using System;
+using System.Collections.Generic;using System.Linq;using System.Text;
+
+namespace RobotArte
+{
+    /// <summary>
+    /// One servo holding its own bus ID, so callers need not pass it on every call.
+    /// </summary>
+    public class CDynamixelServo: CDynamixelsCtrl
+    {
+        public int nType; 
+        public int nID ;
+        public int nSpeed ;
+        public int nHighPosLimit ;
+        public int nLowhPosLimit ;
+        public CDynamixelServo(int ID,int Type)
+        {
+            nType = Type;
+            nID = ID;
+            nSpeed = 0;
+            nHighPosLimit = 0;
+            nLowhPosLimit = 0;
+        }
+        /// <summary>
+        /// Does nothing and returns 0; only the two-argument overload moves the servo.
+        /// </summary>
+        public  int GoToPos(int nPos) { int RetVal = 0; return RetVal; }
+        /// <summary>
+        /// This nSpeed parameter hides the field, so the stored speed is neither used nor updated.
+        /// </summary>
+        public int GoToPos(int nSpeed, int nPos)
+        {
+            GotoPosition(nID, nSpeed, nPos);
+            int RetVal = 0; 
+            return RetVal;
+        }
+        /// <summary>
+        /// Leaves the nSpeed field untouched, so GetSpeed keeps returning the constructor value 0.
+        /// </summary>
+        public  int SetSpeed(int nSpeed) { int RetVal = 0; return RetVal; }
+        public  int GetSpeed() { int RetVal =nSpeed; return RetVal; }
+        public  int GetCurPos() 
+        {
+            int RetVal =GetCurentPosition(nID);
+            return RetVal;
+        }
+
+        public  int GetFirmVer() { int RetVal = 0; return RetVal; }
+        public  int GetID() { int RetVal = GetDxlID(nID); return RetVal; }
+        
+	}
+}
