@@ -8,6 +8,7 @@ namespace RobotArte
     /// </summary>
     public class CDynamixelServo: CDynamixelsCtrl
     {
+        public enum DynamixelType { Ax12 = 1, Rx28 = 2, Rx64 = 3 }
         public int nType; 
         public int nID ;
         public int nSpeed ;
