@@ -67,6 +67,7 @@ namespace BrateRiaTests
 					nJoints++;
 			Assert.AreEqual(20, nJoints);
 			Assert.AreEqual(20, Module1.dxl_read_word(20, 3));
+			Assert.AreEqual("1", Ctl<ComboBox>("ServoIDCmb").Text);
 		}
 
 		[Test]
@@ -80,8 +81,14 @@ namespace BrateRiaTests
 			Assert.AreEqual("Ax12", Ctl<ComboBox>("ServoTypeCmb").Text);
 			Assert.AreEqual(640, Ctl<TrackBar>("PositionTb").Value);
 			Assert.AreEqual("640", Ctl<Label>("PositionLb").Text);
+			Assert.AreEqual("3", Ctl<ComboBox>("ServoIDCmb").Text);
+			Slide("SpeedTb", 300);
 			Slide("PositionTb", 700);
 			Assert.AreEqual(700, Module1.dxl_read_word(3, 30));
+			Pick("Neck");
+			Pick("LeftKnee");
+			Assert.AreEqual(300, Ctl<TrackBar>("SpeedTb").Value);
+			Assert.AreEqual("300", Ctl<Label>("SpeedLb").Text);
 		}
 
 		[Test]

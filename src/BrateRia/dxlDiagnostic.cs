@@ -833,11 +833,10 @@ namespace BrateRia
 				ServoStatusLb.Text = "Off Line";
 				Color RedClr = Color.Red;
 				ServoStatusLb.BackColor = RedClr;
-				// Only when offline does the ID box get refreshed from nID, so an online servo
-				// leaves the previously shown ID in place.
-				int ServoID				= Servo.nID;
-				ServoIDCmb.Text			= ServoID.ToString();
 			}
+			// The ID box shows the picked servo's nID whether it answers or not.
+			int ServoID						= Servo.nID;
+			ServoIDCmb.Text					= ServoID.ToString();
 
 		}
 

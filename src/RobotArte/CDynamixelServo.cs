@@ -27,16 +27,17 @@ namespace RobotArte
         /// </summary>
         public  int GoToPos(int nPos) { int RetVal = 0; return RetVal; }
         /// <summary>
-        /// This nSpeed parameter hides the field, so the stored speed is neither used nor updated.
+        /// Keeps the speed it sends in the nSpeed field, for GetSpeed.
         /// </summary>
         public int GoToPos(int nSpeed, int nPos)
         {
+            this.nSpeed = nSpeed;
             GotoPosition(nID, nSpeed, nPos);
             int RetVal = 0; 
             return RetVal;
         }
         /// <summary>
-        /// Leaves the nSpeed field untouched, so GetSpeed keeps returning the constructor value 0.
+        /// Leaves the nSpeed field untouched; only the two-argument GoToPos stores a speed.
         /// </summary>
         public  int SetSpeed(int nSpeed) { int RetVal = 0; return RetVal; }
         public  int GetSpeed() { int RetVal =nSpeed; return RetVal; }
