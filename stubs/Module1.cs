@@ -1,7 +1,8 @@
 // Stand-in for Module1, the call module of the Dynamixel bus: a USB adapter and the servos on it,
 // a device that is not here. The servos that answer are the bus IDs listed, comma-separated, in
 // the environment variable DXL_IDS when the bus opens; without it, IDs 1 to 20. Each has its own
-// word registers, all 0 but address 3, which holds its ID.
+// one-byte registers, all 0 but address 3, which holds its ID, and 4, the baud number the bus was
+// opened with. A word is two registers, the low byte first.
 using System;
 using System.Collections.Generic;
 
@@ -9,7 +10,7 @@ namespace RobotArte
 {
     public static class Module1
     {
-        private static Dictionary<int, int[]> Servos = new Dictionary<int, int[]>();
+        private static Dictionary<int, byte[]> Servos = new Dictionary<int, byte[]>();
         private static int nResult = 6;
 
         /// <summary>
@@ -22,20 +23,21 @@ namespace RobotArte
             if (IDs == null)
             {
                 for (int nID = 1; nID <= 20; nID++)
-                    AddServo(nID);
+                    AddServo(nID, nBaudrate);
             }
             else
             {
                 foreach (string ID in IDs.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
-                    AddServo(int.Parse(ID));
+                    AddServo(int.Parse(ID), nBaudrate);
             }
             int RetVal = 0;
             return RetVal;
         }
-        private static void AddServo(int nID)
+        private static void AddServo(int nID, int nBaudrate)
         {
-            Servos[nID] = new int[50];
-            Servos[nID][3] = nID;
+            Servos[nID] = new byte[50];
+            Servos[nID][3] = (byte)nID;
+            Servos[nID][4] = (byte)nBaudrate;
         }
         /// <summary>
         /// Closes the bus: no servo answers until dxl_initialize opens it again.
@@ -49,13 +51,14 @@ namespace RobotArte
         /// </summary>
         public static void dxl_write_word(int nID, int nAddress, int nValue)
         {
-            int[] Registers;
+            byte[] Registers;
             nResult = 6;
             if (Servos.TryGetValue(nID, out Registers))
             {
-                Registers[nAddress] = nValue;
+                Registers[nAddress] = (byte)nValue;
+                Registers[nAddress + 1] = (byte)(nValue >> 8);
                 if (nAddress == 30)
-                    Registers[36] = nValue;
+                    Array.Copy(Registers, 30, Registers, 36, 2);
                 nResult = 1;
             }
         }
@@ -64,7 +67,15 @@ namespace RobotArte
         /// </summary>
         public static int dxl_read_word(int nID, int nAddress)
         {
-            int[] Registers;
+            int RetVal = dxl_read_byte(nID, nAddress) | dxl_read_byte(nID, nAddress + 1) << 8;
+            return RetVal;
+        }
+        /// <summary>
+        /// Returns 0 when the servo does not answer.
+        /// </summary>
+        public static int dxl_read_byte(int nID, int nAddress)
+        {
+            byte[] Registers;
             int RetVal = 0;
             nResult = 6;
             if (Servos.TryGetValue(nID, out Registers))

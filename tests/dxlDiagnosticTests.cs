@@ -66,7 +66,7 @@ namespace BrateRiaTests
 				if(Ctrl is RadioButton)
 					nJoints++;
 			Assert.AreEqual(20, nJoints);
-			Assert.AreEqual(20, Module1.dxl_read_word(20, 3));
+			Assert.AreEqual(20, Module1.dxl_read_byte(20, 3));
 			Assert.AreEqual("1", Ctl<ComboBox>("ServoIDCmb").Text);
 		}
 
@@ -143,11 +143,11 @@ namespace BrateRiaTests
 		}
 
 		[Test]
-		public void StandAndKick1SendAllJointsToStand()
+		public void StandAndLeftFootRiseSendAllJointsToStand()
 		{
 			int[] Targets = { 512, 520, 460, 445, 485, 512, 512, 495, 565, 565, 490, 512, 512, 760, 512, 512, 250, 512, 512, 460 };
 			Open();
-			foreach(string Posture in new string[] { "Stand", "Kick1" })
+			foreach(string Posture in new string[] { "Stand", "LeftFootRise" })
 			{
 				Module1.dxl_initialize(7, 1);
 				GoToPost(Posture);
@@ -160,10 +160,10 @@ namespace BrateRiaTests
 		}
 
 		[Test]
-		public void LeftFootRiseRunsLeftKick()
+		public void Kick1RunsLeftKick()
 		{
 			Open();
-			GoToPost("LeftFootRise");
+			GoToPost("Kick1");
 			Assert.AreEqual(512, Module1.dxl_read_word(3, 30));
 			Assert.AreEqual(512, Module1.dxl_read_word(1, 30));
 			Assert.AreEqual(470, Module1.dxl_read_word(9, 30));

@@ -842,9 +842,9 @@ namespace BrateRia
 
 		private void GoToPostBtn_Click(object sender, EventArgs e)
 		{
-			// Only index 1 ("LeftFootRise") calls LeftKick; every other index, including 2 and -1
-			// when nothing is selected, calls Stand.
-			if(PostureCmb.SelectedIndex == 1)
+			// Only index 2 ("Kick1") calls LeftKick; every other index, including 1 and -1 when
+			// nothing is selected, calls Stand.
+			if(PostureCmb.SelectedIndex == 2)
 				VelleMex.LeftKick();
 			else
 				VelleMex.Stand();			

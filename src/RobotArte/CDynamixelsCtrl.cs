@@ -51,8 +51,9 @@ namespace RobotArte
 
         public int GetDxlID( int nID )
         {
-            // Reads register 3 of the given servo; a dxl_get_result of 6 turns the result into 0.
-            int RetVal = Module1.dxl_read_word(nID, 3 );
+            // Reads the one-byte ID register 3 of the given servo; a dxl_get_result of 6 turns the
+            // result into 0.
+            int RetVal = Module1.dxl_read_byte(nID, 3 );
             if (Module1.dxl_get_result() == 6)
             {
                 RetVal = 0;
