@@ -784,8 +784,7 @@ namespace BrateRia
 		{
 			// Every scroll tick sends a move right away, using whatever speed the speed slider
 			// holds at that moment.
-			int PosVal = PositionTb.Value;
-			PositionLb.Text = PosVal.ToString();
+			PositionLb.Text = PositionTb.Value.ToString();
 			DxlSev.GoToPos(SpeedTb.Value, PositionTb.Value);
 		}
 
@@ -793,8 +792,7 @@ namespace BrateRia
 		{
 			// Only the label changes here; no command goes to the servo, so a new speed takes
 			// effect on the next position move.
-			int SpeedVal = SpeedTb.Value;
-			SpeedLb.Text = SpeedVal.ToString();
+			SpeedLb.Text = SpeedTb.Value.ToString();
 		}
 
 		private void SetDisplay(CDynamixelServo Servo)
@@ -812,31 +810,26 @@ namespace BrateRia
 				ServoTypeCmb.Text = "NA";
 
 			SpeedTb.Value					= Servo.GetSpeed();
-			int SpeedVal					= Servo.GetSpeed();
-			SpeedLb.Text					= SpeedVal.ToString();
+			SpeedLb.Text					= Servo.GetSpeed().ToString();
 			// TrackBar.Value throws ArgumentOutOfRangeException outside 0..1023, so GetSpeed and
 			// GetCurPos must return values within the slider range.
 			PositionTb.Value				= Servo.GetCurPos();
-			int	PosVal					= Servo.GetCurPos();
-			PositionLb.Text					= PosVal.ToString();
+			PositionLb.Text					= Servo.GetCurPos().ToString();
 
 			// Online state comes only from GetID: any nonzero reply counts as "On Line", and a
 			// zero reply counts as "Off Line".
 			if(Servo.GetID() != (byte)0)
 			{
 				ServoStatusLb.Text = "On Line";
-				Color GreenClr = Color.Green;
-				ServoStatusLb.BackColor = GreenClr;
+				ServoStatusLb.BackColor = Color.Green;
 			}
 			else
 			{
 				ServoStatusLb.Text = "Off Line";
-				Color RedClr = Color.Red;
-				ServoStatusLb.BackColor = RedClr;
+				ServoStatusLb.BackColor = Color.Red;
 			}
 			// The ID box shows the picked servo's nID whether it answers or not.
-			int ServoID						= Servo.nID;
-			ServoIDCmb.Text					= ServoID.ToString();
+			ServoIDCmb.Text					= Servo.nID.ToString();
 
 		}
 
