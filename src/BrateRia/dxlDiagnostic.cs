@@ -818,7 +818,7 @@ namespace BrateRia
 
 			// Online state comes only from GetID: any nonzero reply counts as "On Line", and a
 			// zero reply counts as "Off Line".
-			if(Servo.GetID() != (byte)0)
+			if(Servo.GetID() != 0)
 			{
 				ServoStatusLb.Text = "On Line";
 				ServoStatusLb.BackColor = Color.Green;
