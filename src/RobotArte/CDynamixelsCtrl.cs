@@ -58,8 +58,7 @@ namespace RobotArte
             {
                 RetVal = 0;
             }
-            int nn = RetVal;
-            return nn;
+            return RetVal;
         }
 	}
 }
